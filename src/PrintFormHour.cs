@@ -1082,7 +1082,8 @@ namespace IXVERIO
             // index. Start 08:00 (index 8) with end index 8 gives iEnd 17, which is "17:00".
             int iEnd = (this.cmbTimeEd.SelectedIndex + iStart) + 1;
             int nextX = iStart * 0x1e;
-            int limit = iEnd * 6;
+            // One slot per hour, so the loop stops at the end hour.
+            int limit = iEnd;
             for (int i = 0; i < limit; i++)
             {
                 if (this._xPoints[i] == nextX)

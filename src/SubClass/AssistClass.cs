@@ -112,8 +112,7 @@ namespace IXVERIO.SubClass
 						//開始要素が設定点と一致した場合、文字列を取得
 						if (reader.LocalName == "settiPoint")
 						{
-							genbaTemp = genbaTemp + " / " + reader.ReadString();
-							tempList.Add(genbaTemp);
+							tempList.Add(genbaTemp + " / " + reader.ReadString());
 						}
 					}
 				}
