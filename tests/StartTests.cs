@@ -16,6 +16,9 @@ namespace IXVERIO.Tests
                 form.Show();
                 Application.DoEvents();
                 Assert.Contains("騒音データ表示", form.Text);
+                var texts = TestEnv.Answering(() => Assert.False(AssistClass.UsbCodeCheck()), DialogResult.OK);
+                Assert.Single(texts);
+                Assert.Contains("USBキーが挿入されていないか", texts[0]);
             }
         }
     }

@@ -118,5 +118,56 @@ namespace IXVERIO.Tests
         {
             return new[] { id, status, tenths };
         }
+
+        /// <summary>
+        /// Runs an action that shows message boxes or modal dialogs and answers each one that
+        /// opens with the next of the given results; returns the texts of the windows answered.
+        /// </summary>
+        public static System.Collections.Generic.List<string> Answering(Action action, params DialogResult[] answers)
+        {
+            var texts = new System.Collections.Generic.List<string>();
+            int next = 0;
+            Timer timer = new Timer();
+            timer.Interval = 100;
+            timer.Tick += (s, e) =>
+            {
+                Form modal = null;
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (f.Modal && f.Visible)
+                    {
+                        modal = f;
+                    }
+                }
+                if (modal != null && next < answers.Length)
+                {
+                    texts.Add(modal.Text + "|" + TextOf(modal));
+                    modal.DialogResult = answers[next++];
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+            return texts;
+        }
+
+        private static string TextOf(Control c)
+        {
+            // Mono's message box paints its text itself and keeps it in a private field.
+            FieldInfo message = c.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+            string text = message != null ? (string)message.GetValue(c) : "";
+            foreach (Control child in c.Controls)
+            {
+                text += child.Text + TextOf(child);
+            }
+            return text;
+        }
     }
 }
