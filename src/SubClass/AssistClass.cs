@@ -125,6 +125,43 @@ namespace IXVERIO.SubClass
 		}
 
 		/// <summary>
+		/// 測定点フォルダにある1日分の演算値ファイル(prefix + yyMMdd*.xml)を名前順に表へ読み込み、
+		/// 開始時刻の昇順で1時刻1行にする
+		/// </summary>
+		/// <param name="table">TSOUON_OPまたはTSHINDOU_OP (読み込み前に空にする)</param>
+		/// <param name="basePath">測定点フォルダ</param>
+		/// <param name="prefix">"SO_"(騒音)または"SH_"(振動)</param>
+		/// <param name="day">読み込む日</param>
+		public static void OpXmlLoad(System.Data.DataTable table, string basePath, string prefix, DateTime day)
+		{
+			table.Clear();
+			if (!Directory.Exists(basePath))
+			{
+				return;
+			}
+			string[] files = Directory.GetFiles(basePath, prefix + day.ToString("yyMMdd") + "*.xml");
+			Array.Sort(files);
+			foreach (string file in files)
+			{
+				table.ReadXml(file);
+			}
+
+			// 同じ開始時刻の行は最初の1行だけ残し、昇順に並べ直す
+			System.Data.DataView view = new System.Data.DataView(table.Copy());
+			view.Sort = "StartTime ASC";
+			table.Clear();
+			object lastTime = null;
+			foreach (System.Data.DataRowView drView in view)
+			{
+				if (!drView["StartTime"].Equals(lastTime))
+				{
+					table.ImportRow(drView.Row);
+				}
+				lastTime = drView["StartTime"];
+			}
+		}
+
+		/// <summary>
 		/// 文字列からFormWindowStateに変える
 		/// </summary>
 		public static FormWindowState StrToWinState(string str)
