@@ -30,12 +30,19 @@ namespace IXVERIO
         {
             this.SuspendLayout();
             // 
+            // btnChange
+            // 
+            this.btnChange.Click += new System.EventHandler(this.btnChange_Click);
+            // 
             // SouonForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(874, 570);
             this.Name = "SouonForm";
+            this.Text = "騒音振動日報 for SDカード　[騒音データ表示]";
             this.ResumeLayout(false);
+            this.PerformLayout();
 
         }
 
