@@ -69,7 +69,7 @@ namespace IXVERIO
             this.Controls.Add(this.tabControl1);
             this.Name = "PreviewForm";
             this.ShowInTaskbar = false;
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "印刷プレビュー";
             this.tabControl1.ResumeLayout(false);
             this.tabReport.ResumeLayout(false);

@@ -1,4 +1,4 @@
-using System;
+using System.Reflection;
 using System.Windows.Forms;
 using IXVERIO.SubClass;
 using Xunit;
@@ -8,18 +8,16 @@ namespace IXVERIO.Tests
     public class StartTests
     {
         [Fact]
-        public void MomentSoFormOpens()
+        public void WithoutTheDongleMainShowsTheLicenceMessageAndOpensNoScreen()
         {
-            TestEnv.Start();
-            using (MomentSoForm form = new MomentSoForm())
-            {
-                form.Show();
-                Application.DoEvents();
-                Assert.Contains("騒音データ表示", form.Text);
-                var texts = TestEnv.Answering(() => Assert.False(AssistClass.UsbCodeCheck()), DialogResult.OK);
-                Assert.Single(texts);
-                Assert.Contains("USBキーが挿入されていないか", texts[0]);
-            }
+            ConfigClass.MainAppContext = null;
+            MethodInfo main = typeof(ConfigClass).Assembly.GetType("IXVERIO.Program")
+                .GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
+            var texts = TestEnv.Answering(() => main.Invoke(null, null), DialogResult.OK, DialogResult.OK);
+            Assert.Single(texts);
+            Assert.StartsWith("USBキーの確認|USBキーが挿入されていないか、キーコードが正しくありません。", texts[0]);
+            Assert.Null(ConfigClass.MainAppContext);
+            Assert.Empty(Application.OpenForms);
         }
     }
 }

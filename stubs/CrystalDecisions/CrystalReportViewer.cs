@@ -1,8 +1,10 @@
 // Stand-in for SAP Crystal Reports' viewer control (CrystalDecisions.Windows.Forms), a renderer
 // that cannot be had here and is not rebuilt. It shows a report plainly: the text objects with
-// their texts, then one grid per table of the report's data source, byte[] columns drawn as
-// pictures.
+// their texts, then one tab per table of the report's data source that has rows: a grid, or for
+// a table of images (byte[]) the pictures.
 using System.Data;
+using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
@@ -52,23 +54,61 @@ namespace CrystalDecisions.Windows.Forms
                     _texts.AppendText(obj.Name + ": " + ((TextObject)obj).Text + "\r\n");
                 }
             }
+            // The first texts (date, site) stay in view.
+            _texts.Select(0, 0);
+            _texts.ScrollToCaret();
             if (report.DataSource == null)
             {
                 return;
             }
             foreach (DataTable table in report.DataSource.Tables)
             {
-                DataGridView grid = new DataGridView();
-                grid.Dock = DockStyle.Fill;
-                grid.ReadOnly = true;
-                grid.AllowUserToAddRows = false;
-                grid.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.AllCells;
-                grid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
-                grid.DataSource = table;
+                // Tables the report leaves empty are not shown.
+                if (table.Rows.Count == 0)
+                {
+                    continue;
+                }
                 TabPage page = new TabPage(table.TableName);
-                page.Controls.Add(grid);
+                page.Controls.Add(ImageTable(table) ?? Grid(table));
                 _tables.TabPages.Add(page);
             }
+        }
+
+        private static Control Grid(DataTable table)
+        {
+            DataGridView grid = new DataGridView();
+            grid.Dock = DockStyle.Fill;
+            grid.ReadOnly = true;
+            grid.AllowUserToAddRows = false;
+            grid.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.AllCells;
+            grid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
+            grid.DataSource = table;
+            return grid;
+        }
+
+        /// <summary>
+        /// The pictures of a table that holds images (Mono's grid leaves byte[] columns out), row
+        /// by row; null for a table without them.
+        /// </summary>
+        private static Control ImageTable(DataTable table)
+        {
+            FlowLayoutPanel pictures = new FlowLayoutPanel();
+            pictures.Dock = DockStyle.Fill;
+            pictures.AutoScroll = true;
+            foreach (DataRow row in table.Rows)
+            {
+                foreach (object cell in row.ItemArray)
+                {
+                    if (cell is byte[])
+                    {
+                        PictureBox picture = new PictureBox();
+                        picture.SizeMode = PictureBoxSizeMode.AutoSize;
+                        picture.Image = Image.FromStream(new MemoryStream((byte[])cell));
+                        pictures.Controls.Add(picture);
+                    }
+                }
+            }
+            return pictures.Controls.Count > 0 ? pictures : null;
         }
     }
 }
