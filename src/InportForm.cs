@@ -195,10 +195,7 @@ namespace IXVERIO
 
         private void btnInport_Click(object sender, EventArgs e)
         {
-            if (AssistClass.UsbCodeCheck())
-            {
-                DataInport();
-            }
+            DataInport();
         }
     }
 }

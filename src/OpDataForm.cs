@@ -2,11 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
-using System.IO;
 using System.Windows.Forms;
 
 using IXVERIO.SubClass;
-using IXVERIO.DataSet;
 
 namespace IXVERIO
 {
@@ -36,36 +34,6 @@ namespace IXVERIO
             _opTable = dsEBH2LNV.Tables[tableName];
             _basePath = "";
             _dataListDays = new List<DateTime>();
-        }
-        #endregion
-
-        #region データリストを取得する
-        /// <summary>
-        /// カレンダーで色付けする日(DataList.xmlの日のうち演算値ファイルがある日)を取得する
-        /// </summary>
-        private void DataListGet()
-        {
-            string dataPath = Path.Combine(_basePath, "DataList.xml");
-
-            if (File.Exists(dataPath))
-            {
-                _dataListDays.Clear();
-                dsEBH2LNV.TDATALIST.Clear();
-                dsEBH2LNV.TDATALIST.ReadXml(dataPath);
-
-                foreach (EBH2LNVDataSet.TDATALISTRow row in dsEBH2LNV.TDATALIST.Rows)
-                {
-                    string dateStr = row.FileName.Remove(6);
-
-                    if (Directory.GetFiles(_basePath, _prefix + dateStr + "*.xml").Length > 0)
-                    {
-                        DateTime day = DateTime.ParseExact(dateStr, "yyMMdd", null);
-
-                        if (_dataListDays.IndexOf(day) == -1)
-                            _dataListDays.Add(day);
-                    }
-                }
-            }
         }
         #endregion
 
@@ -114,7 +82,7 @@ namespace IXVERIO
                 ConfigClass.DefLocation = cmbLocations.SelectedItem.ToString();
                 _basePath = AssistClass.GetDataPath(cmbLocations.SelectedItem.ToString());
 
-                this.DataListGet();
+                _dataListDays = AssistClass.GetDataListDays(_basePath, _prefix);
                 AssistClass.OpXmlLoad(_opTable, _basePath, _prefix, dateTimePicker1.Value);
             }
         }

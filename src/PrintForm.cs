@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.IO;
 using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
 using IXVERIO.DataSet;
@@ -34,35 +33,6 @@ namespace IXVERIO
         public PrintForm()
         {
             InitializeComponent();
-        }
-
-        /// <summary>
-        /// DataListからデータのある日を抽出
-        /// </summary>
-        private void DataListGet()
-        {
-            string dataPath = Path.Combine(_basePath, "DataList.xml");
-            _dataListDays.Clear();
-
-            if (File.Exists(dataPath))
-            {
-                dsEBH2LNV.TDATALIST.Clear();
-                dsEBH2LNV.TDATALIST.ReadXml(dataPath);
-
-                // ファイル名の先頭6文字(yyMMdd)を名前に含むファイルがフォルダにある日だけ色付けする
-                foreach (EBH2LNVDataSet.TDATALISTRow row in dsEBH2LNV.TDATALIST.Rows)
-                {
-                    string dateStr = row.FileName.Remove(6);
-
-                    if (Directory.GetFiles(_basePath, "*" + dateStr + "*.xml").Length > 0)
-                    {
-                        DateTime day = DateTime.ParseExact(dateStr, "yyMMdd", null);
-
-                        if (!_dataListDays.Contains(day))
-                            _dataListDays.Add(day);
-                    }
-                }
-            }
         }
 
         /// <summary>
@@ -152,7 +122,7 @@ namespace IXVERIO
                 //デフォルト場所を記録
                 ConfigClass.DefLocation = cmbLocations.SelectedItem.ToString();
                 _basePath = AssistClass.GetDataPath(ConfigClass.DefLocation);
-                DataListGet();
+                _dataListDays = AssistClass.GetDataListDays(_basePath, "*");
             }
         }
 

@@ -162,6 +162,39 @@ namespace IXVERIO.SubClass
 		}
 
 		/// <summary>
+		/// カレンダーで色付けする日を返す
+		/// <para>DataList.xmlのファイル名の先頭6文字(yyMMdd)の日のうち、測定点フォルダに
+		/// prefix + yyMMdd*.xml のファイルがある日</para>
+		/// </summary>
+		/// <param name="basePath">測定点フォルダ</param>
+		/// <param name="prefix">"SO_"、"SH_"、または"*"(どの演算値ファイルでもよい)</param>
+		public static List<DateTime> GetDataListDays(string basePath, string prefix)
+		{
+			List<DateTime> days = new List<DateTime>();
+			string dataPath = Path.Combine(basePath, "DataList.xml");
+			if (!File.Exists(dataPath))
+			{
+				return days;
+			}
+
+			IXVERIO.DataSet.EBH2LNVDataSet.TDATALISTDataTable table = new IXVERIO.DataSet.EBH2LNVDataSet().TDATALIST;
+			table.ReadXml(dataPath);
+			foreach (IXVERIO.DataSet.EBH2LNVDataSet.TDATALISTRow row in table.Rows)
+			{
+				string dateStr = row.FileName.Remove(6);
+				if (Directory.GetFiles(basePath, prefix + dateStr + "*.xml").Length > 0)
+				{
+					DateTime day = DateTime.ParseExact(dateStr, "yyMMdd", null);
+					if (days.IndexOf(day) == -1)
+					{
+						days.Add(day);
+					}
+				}
+			}
+			return days;
+		}
+
+		/// <summary>
 		/// 文字列からFormWindowStateに変える
 		/// </summary>
 		public static FormWindowState StrToWinState(string str)
