@@ -48,6 +48,8 @@ namespace IXVERIO
                 _form.Activated += new EventHandler(_form_Activated);
                 _form.ShowDialog();
             }
+            // usingで破棄したフォームは呼び出させない
+            _form = null;
         }
 
         /// <summary>
@@ -80,6 +82,8 @@ namespace IXVERIO
             {
                 // フォームにCloseメソッドを呼び出させる
                 _form.Invoke(new MethodInvoker(_form.Close));
+                // Runのusingでフォームが破棄されるまで待つ
+                _thread.Join();
             }
         }
 
@@ -91,6 +95,10 @@ namespace IXVERIO
             if (_form != null)
             {
                 _form.Invoke(new MethodInvoker(_form.Dispose));
+            }
+            if (_startEvent != null)
+            {
+                _startEvent.Close();
             }
         }
 

@@ -199,11 +199,10 @@ namespace IXVERIO
             // Remove or ParseExact throws. A day is listed once, and only if a matching .eld file
             // is in the Log folder. These days are handed to the calendar form.
             string listFilePath = Path.Combine(_basePath, "DataList.xml");
+            _dataListDays.Clear();
 
             if (File.Exists(listFilePath))
             {
-                _dataListDays.Clear();
-
                 dsEBH2LNV.TDATALIST.Clear();
                 dsEBH2LNV.TDATALIST.ReadXml(listFilePath);
 
@@ -451,6 +450,14 @@ namespace IXVERIO
                         btnCSV.Enabled = false;
                         btnPrint.Enabled = false;
                     }
+                }
+                else
+                {
+                    // Logフォルダがない測定点も、ファイルがない日と同じく空のグラフにする
+                    pnlGraph.Invalidate();
+
+                    btnCSV.Enabled = false;
+                    btnPrint.Enabled = false;
                 }
             }
         }
@@ -793,13 +800,14 @@ namespace IXVERIO
         /// <param name="g"></param>
         private void GraphHourLine(Graphics g)
         {
-            // Draws one vertical line per column, from the highest reading to the lowest. Columns
-            // still at -1 are skipped.
+            // Draws one vertical line per column, from the highest reading to the lowest, one pixel
+            // even when both are the same (a line of length 0 draws nothing). Columns still at -1
+            // are skipped.
             for (int i = 0; i < 600; i++)
             {
                 if (_yPoints[i].Min != -1 && _yPoints[i].Max != -1)
                 {
-                    g.DrawLine(Pens.Blue, i, _yPoints[i].Max, i, _yPoints[i].Min);
+                    g.FillRectangle(Brushes.Blue, i, _yPoints[i].Max, 1, _yPoints[i].Min - _yPoints[i].Max + 1);
                 }
             }
         }
@@ -1010,7 +1018,16 @@ namespace IXVERIO
                 else
                 {
                     if (keisokuRow.ShindouTime > targetRangeEd)
+                    {
+                        // 集計中の列を書いてから終える
+                        if (maxV > 0.0M)
+                            _yPoints[arrPos].Max = DataToPoint(maxV);
+
+                        if (minV < 130.0M)
+                            _yPoints[arrPos].Min = DataToPoint(minV);
+
                         return;
+                    }
                     else
                         rowPos++;
                 }
@@ -1222,7 +1239,8 @@ namespace IXVERIO
             if (arrPos < _yPoints.Length)
             {
                 int maxY = _yPoints[arrPos].Max - _yBase;
-                int minY = _yPoints[arrPos].Min - _yBase;
+                // 5分表示はMinを持たないので、下の線もMaxの点から離す
+                int minY = (_typeId == 2 ? _yPoints[arrPos].Max : _yPoints[arrPos].Min) - _yBase;
 
                 if (maxY > -1)
                 {
@@ -1500,6 +1518,8 @@ namespace IXVERIO
                     previewForm.TabName = "振動データ[瞬時値]";
                     previewForm.ShowDialog();
                 }
+                // 帳票を閉じてエンジンの資源を放す
+                momentShRep.Close();
             }
         }
 

@@ -224,10 +224,10 @@ namespace IXVERIO
         private void DataListGet()
         {
             String path = System.IO.Path.Combine(_basePath, "DataList.xml");
+            _dataListDays.Clear();
             if (!File.Exists(path))
                 return;
 
-            _dataListDays.Clear();
             dsEBH2LNV.TDATALIST.Clear();
             dsEBH2LNV.TDATALIST.ReadXml(path);
             foreach (DataSet.EBH2LNVDataSet.TDATALISTRow dlRow in dsEBH2LNV.TDATALIST.Rows)
@@ -434,6 +434,13 @@ namespace IXVERIO
                         btnCSV.Enabled = false;
                         btnPrint.Enabled = false;
                     }
+                }
+                else
+                {
+                    // Logフォルダがない測定点も、ファイルがない日と同じく空のグラフにする
+                    pnlGraph.Invalidate();
+                    btnCSV.Enabled = false;
+                    btnPrint.Enabled = false;
                 }
             }
         }
@@ -730,7 +737,8 @@ namespace IXVERIO
             {
                 if ((_yPoints[i].Min != -1) && (_yPoints[i].Max != -1))
                 {
-                    g.DrawLine(Pens.Blue, i, _yPoints[i].Max, i, _yPoints[i].Min);
+                    // 最大と最小が同じ点でも1ピクセル描く(長さ0の線は何も描かない)
+                    g.FillRectangle(Brushes.Blue, i, _yPoints[i].Max, 1, _yPoints[i].Min - _yPoints[i].Max + 1);
                 }
             }
         }
@@ -892,6 +900,15 @@ namespace IXVERIO
                 {
                     if (drSouon.SouonTime > edTime)
                     {
+                        // 集計中の列を書いてから終える
+                        if (dMax > 0.0m)
+                        {
+                            _yPoints[i].Max = DataToPoint(dMax);
+                        }
+                        if (dMin < 130.0m)
+                        {
+                            _yPoints[i].Min = DataToPoint(dMin);
+                        }
                         return;
                     }
                     j++;
@@ -1134,7 +1151,8 @@ namespace IXVERIO
             if (index < _yPoints.Length)
             {
                 int max = _yPoints[index].Max - _yBase;
-                int min = _yPoints[index].Min - _yBase;
+                // 5分表示はMinを持たないので、下の線もMaxの点から離す
+                int min = (_typeId == 2 ? _yPoints[index].Max : _yPoints[index].Min) - _yBase;
                 // Skipped when the column is empty, or when its top is above the visible slice.
                 if (max > -1)
                 {
@@ -1400,6 +1418,8 @@ namespace IXVERIO
                     dlg.TabName = "騒音データ[瞬時値]";
                     dlg.ShowDialog();
                 }
+                // 帳票を閉じてエンジンの資源を放す
+                repSo.Close();
             }
         }
 

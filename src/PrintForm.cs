@@ -106,6 +106,8 @@ namespace IXVERIO
                     pw.TabName = "日報";
                     pw.ShowDialog();
                 }
+                // 帳票を閉じてエンジンの資源を放す
+                report.Close();
             }
             else
                 MessageBox.Show("選択されていない項目があります。", "必須項目の確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);

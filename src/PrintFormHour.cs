@@ -310,9 +310,9 @@ namespace IXVERIO
         private void DataListGet()
         {
             string path = Path.Combine(this._basePath, "DataList.xml");
+            this._dataListDays.Clear();
             if (File.Exists(path))
             {
-                this._dataListDays.Clear();
                 this.dsEBH2LNV.TDATALIST.Clear();
                 this.dsEBH2LNV.TDATALIST.ReadXml(path);
                 foreach (EBH2LNVDataSet.TDATALISTRow row in this.dsEBH2LNV.TDATALIST.Rows)
@@ -562,6 +562,9 @@ namespace IXVERIO
             // in one table.
             this._soCount = 0;
             this._shCount = 0;
+            // Data before the print's first header record gets -1, not 0 or a previous print's
+            // IDs.
+            this.HeaderIdArrClear();
             string path = Path.Combine(this._basePath, "Log");
             if (Directory.Exists(path))
             {
@@ -586,22 +589,25 @@ namespace IXVERIO
                         }
                         this.SoTableSort();
                         this.ShTableSort();
-                        // Rows[0] requires each day's files to hold at least one sound and one
-                        // vibration data row. After sorting these are the earliest samples. Their
-                        // HeaderID decides the header info shown, and their time gives the date
-                        // and first hour of the hourly calculation.
-                        EBH2LNVDataSet.TSOUONRow souonRow = (EBH2LNVDataSet.TSOUONRow)this.dsEBH2LNV.TSOUON.Rows[0];
-                        EBH2LNVDataSet.TSHINDOURow shindouRow = (EBH2LNVDataSet.TSHINDOURow)this.dsEBH2LNV.TSHINDOU.Rows[0];
-                        int soHeaderId = souonRow.HeaderID;
-                        int shHeaderId = shindouRow.HeaderID;
-                        this.SouonOneHourEnzan(souonRow.SouonTime.Date, souonRow.SouonTime.Hour);
-                        this.ShindouOneHourEnzan(shindouRow.ShindouTime.Date, shindouRow.ShindouTime.Hour);
-                        EBH2LNVDataSet.TSOUON_OPRow opRow = (EBH2LNVDataSet.TSOUON_OPRow)this.dsEBH2LNV.TSOUON_OP.Rows[0];
                         // dayStr is the key of the HeaderInfo and GraphImg rows created in
-                        // DataNamesList.
-                        string dayStr = opRow.StartTime.ToString("yyMMdd");
-                        this.HeaderDataToRow(soHeaderId, dayStr, true);
-                        this.HeaderDataToRow(shHeaderId, dayStr, false);
+                        // DataNamesList, the first six characters of the day's file pattern.
+                        string dayStr = dataName.Remove(6);
+                        // A day's files may hold only sound or only vibration data rows; each
+                        // half is calculated only when it has rows. After sorting, Rows[0] is the
+                        // earliest sample. Its HeaderID decides the header info shown, and its
+                        // time gives the date and first hour of the hourly calculation.
+                        if (this.dsEBH2LNV.TSOUON.Rows.Count > 0)
+                        {
+                            EBH2LNVDataSet.TSOUONRow souonRow = (EBH2LNVDataSet.TSOUONRow)this.dsEBH2LNV.TSOUON.Rows[0];
+                            this.SouonOneHourEnzan(souonRow.SouonTime.Date, souonRow.SouonTime.Hour);
+                            this.HeaderDataToRow(souonRow.HeaderID, dayStr, true);
+                        }
+                        if (this.dsEBH2LNV.TSHINDOU.Rows.Count > 0)
+                        {
+                            EBH2LNVDataSet.TSHINDOURow shindouRow = (EBH2LNVDataSet.TSHINDOURow)this.dsEBH2LNV.TSHINDOU.Rows[0];
+                            this.ShindouOneHourEnzan(shindouRow.ShindouTime.Date, shindouRow.ShindouTime.Hour);
+                            this.HeaderDataToRow(shindouRow.HeaderID, dayStr, false);
+                        }
                         this.SouonAvgToRow();
                         this.ShindouAvgToRow();
                         this.SouonGraphCreate(dayStr);
@@ -1432,9 +1438,9 @@ namespace IXVERIO
                 int index = this.cmbLocations.FindStringExact(ConfigClass.DefLocation);
                 this.cmbLocations.SelectedIndex = index;
             }
-            // Setting SelectedIndex in code does not raise SelectionChangeCommitted, so cmbTimeEd
-            // keeps its full designer list. With start index 0, that list lines up with the offset
-            // used in GraphLine.
+            // Every change of the start, in code, by mouse or by keyboard, refills cmbTimeEd from the
+            // start hour. Start index 0 gives the full list, which lines up with the offset used in
+            // GraphLine.
             this.cmbTimeSt.SelectedIndex = 0;
             this.cmbTimeEd.SelectedIndex = 0x17;
             this.cmbSoGraphView.SelectedIndex = 3;
@@ -1470,6 +1476,8 @@ namespace IXVERIO
                     form.TabName = "日報";
                     form.ShowDialog();
                 }
+                // 帳票を閉じてエンジンの資源を放す
+                repDayly.Close();
             }
             else
             {
@@ -2198,7 +2206,7 @@ namespace IXVERIO
             this.cmbTimeSt.Name = "cmbTimeSt";
             this.cmbTimeSt.Size = new System.Drawing.Size(55, 20);
             this.cmbTimeSt.TabIndex = 40;
-            this.cmbTimeSt.SelectionChangeCommitted += new System.EventHandler(this.cmbTimeSt_SelectionChangeCommitted);
+            this.cmbTimeSt.SelectedIndexChanged += new System.EventHandler(this.cmbTimeSt_SelectionChangeCommitted);
             // 
             // label5
             // 

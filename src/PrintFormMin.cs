@@ -248,10 +248,10 @@ namespace IXVERIO
         {
             string dataPath = Path.Combine(_basePath, "DataList.xml");
 
-            // Without DataList.xml, the list of days is left as it was.
+            // Without DataList.xml, the list of days is left empty.
+            _dataListDays.Clear();
             if (File.Exists(dataPath))
             {
-                _dataListDays.Clear();
                 dsEBH2LNV.TDATALIST.Clear();
                 dsEBH2LNV.TDATALIST.ReadXml(dataPath);
 
@@ -983,6 +983,8 @@ namespace IXVERIO
                     pw.TabName = "日報";
                     pw.ShowDialog();
                 }
+                // 帳票を閉じてエンジンの資源を放す
+                report.Close();
             }
             else
                 MessageBox.Show("選択されていない項目があります。", "必須項目の確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -1063,8 +1065,8 @@ namespace IXVERIO
             for (; count < _endTimesStr.Length; count++)
                 cmbTimeEd.Items.Add(_endTimesStr[count]);
 
-            // Defaults to the last choice, 24:00. Only user commits raise this handler, so
-            // changing cmbTimeSt in code leaves the end list as it was.
+            // Defaults to the last choice, 24:00. Every change of cmbTimeSt raises this handler,
+            // also in code and by keyboard (under Mono keys raise no SelectionChangeCommitted).
             cmbTimeEd.SelectedIndex = cmbTimeEd.Items.Count - 1;
         }
 
@@ -1455,7 +1457,7 @@ namespace IXVERIO
             this.cmbTimeSt.Name = "cmbTimeSt";
             this.cmbTimeSt.Size = new System.Drawing.Size(55, 20);
             this.cmbTimeSt.TabIndex = 39;
-            this.cmbTimeSt.SelectionChangeCommitted += new System.EventHandler(this.cmbTimeSt_SelectionChangeCommitted);
+            this.cmbTimeSt.SelectedIndexChanged += new System.EventHandler(this.cmbTimeSt_SelectionChangeCommitted);
             // 
             // label5
             // 

@@ -260,5 +260,18 @@ namespace IXVERIO.Tests
             }
             Assert.Empty(Directory.GetFileSystemEntries(point));
         }
+
+        [Fact]
+        public void ProgressWindowShownClosedThenDisposedAtTheEndOfUsing()
+        {
+            // 取り込みのように閉じた後も処理が続き、usingの終わりで破棄する
+            using (InProgressDialog dlg = new InProgressDialog())
+            {
+                dlg.Show();
+                dlg.AllProgressSetting(1);
+                dlg.Close();
+                Thread.Sleep(500);
+            }
+        }
     }
 }

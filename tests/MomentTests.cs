@@ -140,6 +140,24 @@ namespace IXVERIO.Tests
             }
         }
 
+        [Theory]
+        [InlineData(typeof(MomentSoForm), 11)]
+        [InlineData(typeof(MomentShForm), 20)]
+        public void AColumnWhoseReadingsShareOnePixelIsDrawn(Type type, int id)
+        {
+            // 10:00:00 の 60.0 dB だけ: 列250の最大と最小は同じ y=210
+            Logs(Day.AddHours(10), 1, 1, id, 0);
+            using (Form form = (Form)Activator.CreateInstance(type))
+            {
+                form.Show();
+                Application.DoEvents();
+                Assert.Equal(210, Col(form, 250, "Max"));
+                Assert.Equal(210, Col(form, 250, "Min"));
+                Assert.Equal(Color.Blue.ToArgb(), TestEnv.Field<Bitmap>(form, "_graphBmp").GetPixel(250, 210).ToArgb());
+                form.Close();
+            }
+        }
+
         [Fact]
         public void CsvHoldsTheShownSpanInShiftJis()
         {

@@ -102,6 +102,12 @@ namespace IXVERIO.Tests
                 Assert.Equal("L05", Text(report, "txtSoLv"));
                 Assert.Equal("Lv10", Text(report, "txtShLv"));
                 Assert.Contains("日報", shown);
+
+                // 開始だけを 08:00 に変えると、終わりの一覧は 09:00〜24:00 になり 24:00 のまま
+                TestEnv.Field<ComboBox>(form, "cmbTimeSt").SelectedIndex = 8;
+                rep = (DaylyMinRepDataSet)Print(form, out shown).DataSource;
+                Assert.Equal(16, rep.DaylyMins.Count);
+                Assert.Equal(60m, rep.DaylyMins[0].So1);
                 form.Close();
             }
         }
@@ -122,9 +128,8 @@ namespace IXVERIO.Tests
                         chk.Checked = true;
                     }
                 }
-                // 08:00〜17:00 を選ぶ
+                // 08:00〜17:00 を選ぶ(Mono ではキーボードでの選択と同じく SelectedIndexChanged だけが起きる)
                 TestEnv.Field<ComboBox>(form, "cmbTimeSt").SelectedIndex = 8;
-                TestEnv.Call(form, "cmbTimeSt_SelectionChangeCommitted", form, EventArgs.Empty);
                 TestEnv.Field<ComboBox>(form, "cmbTimeEd").SelectedIndex = 8;
 
                 string shown;
@@ -156,6 +161,30 @@ namespace IXVERIO.Tests
                 Assert.Equal("Lv95", Text(report, "txtSh8"));
                 Assert.Equal("（L05）", Text(report, "txtSoGraphType"));
                 Assert.Contains("txtGenbaName: A / p1", shown);
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void HourReportOfADayWithOnlyVibrationReadingsFillsTheVibrationHalf()
+        {
+            // 08:00 から 08:57 まで3分おき(60.0〜79.0dB)、振動計20だけ
+            MomentTests.Logs(Day.AddHours(8), 20, 180, 20, 0x0D);
+            using (PrintFormHour form = new PrintFormHour())
+            {
+                form.Show();
+                Application.DoEvents();
+                TestEnv.Field<CheckBox>(form, "chkLeq").Checked = true;
+                TestEnv.Field<CheckBox>(form, "chkZLveq").Checked = true;
+
+                string shown;
+                DaylyRepDataSet rep = (DaylyRepDataSet)Print(form, out shown).DataSource;
+
+                // 8時台は振動の Lveq だけ、騒音は空
+                Assert.Equal(72.8m, rep.Daylys[8].Sh1);
+                Assert.True(rep.Daylys[8].IsSo1Null());
+                Assert.Equal("Lva", rep.HeaderInfo[0].ShStatusA);
+                Assert.Equal(Color.SeaGreen.ToArgb(), Pixel(rep.GraphImg[0].ShGraph, 8 * 30 + 15, 130).ToArgb());
                 form.Close();
             }
         }

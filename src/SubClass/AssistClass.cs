@@ -92,33 +92,31 @@ namespace IXVERIO.SubClass
 			{
 				string genbaTemp = "";
 
-				//ファイルポインタを取得
-				XmlReader reader = XmlReader.Create(filePath);
-
-				//Read()でカーソル位置を移動してファイルを読み込む
-				while (reader.Read())
+				//ファイルポインタを取得 (読み込みで例外になってもusingでクローズする)
+				using (XmlReader reader = XmlReader.Create(filePath))
 				{
-					//ファイル読み込み時のノードのタイプが「開始要素」の場合
-					if (reader.NodeType == XmlNodeType.Element)
+					//Read()でカーソル位置を移動してファイルを読み込む
+					while (reader.Read())
 					{
-						//開始要素が現場名と一致した場合、文字列を取得
-						if (reader.LocalName == "genbaName")
+						//ファイル読み込み時のノードのタイプが「開始要素」の場合
+						if (reader.NodeType == XmlNodeType.Element)
 						{
-							// ReadString moves the reader to the end of the element; the next Read
-							// then continues from the sibling that follows.
-							genbaTemp = reader.ReadString();
-						}
+							//開始要素が現場名と一致した場合、文字列を取得
+							if (reader.LocalName == "genbaName")
+							{
+								// ReadString moves the reader to the end of the element; the next Read
+								// then continues from the sibling that follows.
+								genbaTemp = reader.ReadString();
+							}
 
-						//開始要素が設定点と一致した場合、文字列を取得
-						if (reader.LocalName == "settiPoint")
-						{
-							tempList.Add(genbaTemp + " / " + reader.ReadString());
+							//開始要素が設定点と一致した場合、文字列を取得
+							if (reader.LocalName == "settiPoint")
+							{
+								tempList.Add(genbaTemp + " / " + reader.ReadString());
+							}
 						}
 					}
 				}
-
-				//ファイルポインタをクローズ
-				reader.Close();
 			}
 
 			return tempList.ToArray();

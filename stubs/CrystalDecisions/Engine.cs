@@ -84,6 +84,13 @@ namespace CrystalDecisions.CrystalReports.Engine
         {
             DataSource = dataSet;
         }
+
+        /// <summary>
+        /// The engine releases what it holds for the report here; the stand-in holds nothing more.
+        /// </summary>
+        public virtual void Close()
+        {
+        }
     }
 
     /// <summary>
