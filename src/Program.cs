@@ -173,7 +173,7 @@ namespace IXVERIO
 			left = defPoint.X;
 			// (-1,-1) is the saved default meaning no placement was stored, and it triggers
 			// centring.
-			top = Settings.Default.DefPoint.Y;
+			top = defPoint.Y;
 
 			//左上座標が(-1,-1)であるかどうかを確認
 			if (left == -1 || top == -1)
