@@ -282,9 +282,9 @@ namespace IXVERIO
         {
             // Only the first header row with the id is used. Codes not listed leave the column
             // unchanged.
-            foreach (EBH2LNVDataSet.THEADERRow dt in dsEBH2LNV.THEADER.Rows)
+            foreach (EBH2LNVDataSet.THEADERRow header in dsEBH2LNV.THEADER.Rows)
             {
-                if (id == dt.HeaderID)
+                if (id == header.HeaderID)
                 {
                     foreach (DaylyMinRepDataSet.HeaderInfoRow drow in dsDaylyMinRep.HeaderInfo.Rows)
                     {
@@ -293,29 +293,29 @@ namespace IXVERIO
                             if (soFlag)
                             {
                                 //騒音
-                                if (dt.StatusA == "00")
+                                if (header.StatusA == "00")
                                     drow.SoStatusA = "A";
-                                else if (dt.StatusA == "01")
+                                else if (header.StatusA == "01")
                                     drow.SoStatusA = "C";
-                                else if (dt.StatusA == "10")
+                                else if (header.StatusA == "10")
                                     drow.SoStatusA = "平たん";
 
-                                if (dt.StatusB == "0")
+                                if (header.StatusB == "0")
                                     drow.SoStatusB = "Fast";
-                                else if (dt.StatusB == "1")
+                                else if (header.StatusB == "1")
                                     drow.SoStatusB = "Slow";
                             }
                             else
                             {
                                 //振動
-                                if (dt.StatusA == "00")
+                                if (header.StatusA == "00")
                                     drow.ShStatusA = "Lv";
-                                else if (dt.StatusA == "01")
+                                else if (header.StatusA == "01")
                                     drow.ShStatusA = "Lva";
 
-                                if (dt.StatusB == "00")
+                                if (header.StatusB == "00")
                                     drow.ShStatusB = "X/Y/Z";
-                                else if (dt.StatusB == "11")
+                                else if (header.StatusB == "11")
                                     drow.ShStatusB = "Zのみ";
                             }
                             return;//ループを抜ける
