@@ -789,8 +789,8 @@ namespace IXVERIO
 
                 // A remainder of five tenths or more is at least one pixel, so one is added. In
                 // the 65.3 example the digit 7 gives y = 69.
-                int a = data % 10;
-                if (a >= 5) point++;  //四捨五入
+                int tenths = data % 10;
+                if (tenths >= 5) point++;  //四捨五入
             }
             else if (dData >= _rangeTop)
                 point = 0;
