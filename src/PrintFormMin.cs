@@ -932,11 +932,11 @@ namespace IXVERIO
             if (ConfigClass.DefLocation != "none")
             {
                 //初期値を保持
-                int i = cmbLocations.FindStringExact(ConfigClass.DefLocation);
+                int index = cmbLocations.FindStringExact(ConfigClass.DefLocation);
                 // FindStringExact returns -1 for a missing name, which leaves no site selected. A
                 // valid index raises SelectedIndexChanged, which loads the header and the data
                 // list.
-                cmbLocations.SelectedIndex = i;
+                cmbLocations.SelectedIndex = index;
             }
 
             cmbTimeSt.SelectedIndex = 0;
