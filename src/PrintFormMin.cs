@@ -593,7 +593,7 @@ namespace IXVERIO
                         GraphBaseLine(g);
 
                         //規制値の作成
-                        int y = DataToPoint((decimal)ConfigClass.SoKisei);
+                        int y = DataToPoint(ConfigClass.SoKisei);
                         // A regulation value at or above the range top is drawn on the top edge.
                         g.DrawLine(Pens.Red, 0, y, 720, y);
 
@@ -637,7 +637,7 @@ namespace IXVERIO
                         GraphBaseLine(g);
 
                         //規制値の作成
-                        int y = DataToPoint((decimal)ConfigClass.ShKisei);
+                        int y = DataToPoint(ConfigClass.ShKisei);
                         g.DrawLine(Pens.Red, 0, y, 720, y);
 
                         //画像を格納
