@@ -538,9 +538,8 @@ namespace IXVERIO
                     // header and graph rows, and its HeaderID selects the header.
                     EBH2LNVDataSet.TSOUON_OPRow soRow = (EBH2LNVDataSet.TSOUON_OPRow)(dsEBH2LNV.TSOUON_OP.Rows[0]);
                     string dateStr = soRow.StartTime.ToString("yyMMdd");
-                    int id = soRow.HeaderID;
 
-                    HeaderDataToRow(id, dateStr, true);
+                    HeaderDataToRow(soRow.HeaderID, dateStr, true);
                     SouonAvgToRow();
                     SouonGraphCreate(dateStr);
                 }
@@ -561,9 +560,8 @@ namespace IXVERIO
                     ShTableSort();
                     EBH2LNVDataSet.TSHINDOU_OPRow shRow = (EBH2LNVDataSet.TSHINDOU_OPRow)(dsEBH2LNV.TSHINDOU_OP.Rows[0]);
                     string dateStr = shRow.StartTime.ToString("yyMMdd");
-                    int id = shRow.HeaderID;
 
-                    HeaderDataToRow(id, dateStr, false);
+                    HeaderDataToRow(shRow.HeaderID, dateStr, false);
                     ShindouAvgToRow();
                     ShindouGraphCreate(dateStr);
                 }
