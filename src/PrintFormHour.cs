@@ -643,11 +643,11 @@ namespace IXVERIO
                             }
                             if (checksum == buffer[0x1f])
                             {
-                                if (1 == buffer[1])
+                                if (HEADER_ID == buffer[1])
                                 {
                                     this.HeaderRecord(buffer);
                                 }
-                                else if (0x21 == buffer[1])
+                                else if (DATA_ID == buffer[1])
                                 {
                                     this.DataRecord(buffer);
                                 }
