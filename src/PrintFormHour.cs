@@ -833,7 +833,7 @@ namespace IXVERIO
                         // gets -1 if that slot had no accepted header.
                         souonRow.HeaderID = this._headerIds[i];
                         // Raw values are in tenths: 653 becomes 65.3.
-                        souonRow.SouonData = ((decimal)dataBlock[i].Data) / 10.0M;
+                        souonRow.SouonData = dataBlock[i].Data / 10.0M;
                         souonRow.OverFlag = over;
                         souonRow.UnderFlag = under;
                         souonRow.SouonTime = sampleTime;
@@ -843,7 +843,7 @@ namespace IXVERIO
                     {
                         EBH2LNVDataSet.TSHINDOURow shindouRow = this.dsEBH2LNV.TSHINDOU.NewTSHINDOURow();
                         shindouRow.HeaderID = this._headerIds[i];
-                        shindouRow.ShindouData = ((decimal)dataBlock[i].Data) / 10.0M;
+                        shindouRow.ShindouData = dataBlock[i].Data / 10.0M;
                         shindouRow.OverFlag = over;
                         shindouRow.UnderFlag = under;
                         shindouRow.ShindouTime = sampleTime;
@@ -902,7 +902,7 @@ namespace IXVERIO
                     int idx90 = (int)Math.Floor(count * 0.9);
                     int idx95 = (int)Math.Floor(count * 0.95);
                     EBH2LNVDataSet.TSOUON_OPRow opRow = this.dsEBH2LNV.TSOUON_OP.NewTSOUON_OPRow();
-                    opRow.StartTime = baseDay.AddHours((double)hour);
+                    opRow.StartTime = baseDay.AddHours(hour);
                     // Leq is 10 × log10 of the mean power, rounded half away from zero. For 60 and
                     // 70 dB the powers are 1,000,000 and 10,000,000, the mean is 5,500,000, and
                     // Leq is 67.4.
@@ -966,7 +966,7 @@ namespace IXVERIO
                     int idx90 = (int)Math.Floor(count * 0.9);
                     int idx95 = (int)Math.Floor(count * 0.95);
                     EBH2LNVDataSet.TSHINDOU_OPRow opRow = this.dsEBH2LNV.TSHINDOU_OP.NewTSHINDOU_OPRow();
-                    opRow.StartTime = baseDay.AddHours((double)hour);
+                    opRow.StartTime = baseDay.AddHours(hour);
                     double logAverage = Math.Log10(powerSum / count);
                     opRow.OpLeq = (decimal)Math.Round(10.0 * logAverage, 1, MidpointRounding.AwayFromZero);
                     opRow.OpLMin = decibelList[count - 1];
@@ -1009,7 +1009,7 @@ namespace IXVERIO
                         this.GraphBaseLine(g);
                         // The red line marks the configured sound limit on the same scale as the
                         // bars.
-                        int limitY = this.DataToPoint((decimal)ConfigClass.SoKisei);
+                        int limitY = this.DataToPoint(ConfigClass.SoKisei);
                         g.DrawLine(Pens.Red, 0, limitY, 720, limitY);
                         image.Save(stream, ImageFormat.Bmp);
                         // The BMP bytes go to this day's GraphImg row. If no row matches, the
@@ -1042,7 +1042,7 @@ namespace IXVERIO
                         g.Clear(Color.White);
                         this.GraphLine(g, this._yShindou);
                         this.GraphBaseLine(g);
-                        int limitY = this.DataToPoint((decimal)ConfigClass.ShKisei);
+                        int limitY = this.DataToPoint(ConfigClass.ShKisei);
                         g.DrawLine(Pens.Red, 0, limitY, 720, limitY);
                         image.Save(stream, ImageFormat.Bmp);
                         byte[] buffer = stream.ToArray();
