@@ -623,9 +623,8 @@ namespace IXVERIO
             {
                 using (FileStream stream = new FileStream(file, FileMode.Open, FileAccess.Read))
                 {
-                    int length = (int)stream.Length;
                     byte[] buffer = new byte[0x22];
-                    int remaining = length;
+                    int remaining = (int)stream.Length;
                     byte checksum = 0;
                     while (remaining > 0)
                     {
@@ -1089,8 +1088,7 @@ namespace IXVERIO
             int iEnd = (this.cmbTimeEd.SelectedIndex + iStart) + 1;
             int nextX = iStart * 0x1e;
             // One slot per hour, so the loop stops at the end hour.
-            int limit = iEnd;
-            for (int i = 0; i < limit; i++)
+            for (int i = 0; i < iEnd; i++)
             {
                 if (this._xPoints[i] == nextX)
                 {
@@ -1435,8 +1433,7 @@ namespace IXVERIO
             this.dateTimePicker1.Value = ConfigClass.SelectDay;
             if (ConfigClass.DefLocation != "none")
             {
-                int index = this.cmbLocations.FindStringExact(ConfigClass.DefLocation);
-                this.cmbLocations.SelectedIndex = index;
+                this.cmbLocations.SelectedIndex = this.cmbLocations.FindStringExact(ConfigClass.DefLocation);
             }
             // Every change of the start, in code, by mouse or by keyboard, refills cmbTimeEd from the
             // start hour. Start index 0 gives the full list, which lines up with the offset used in
