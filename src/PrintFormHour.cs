@@ -264,7 +264,7 @@ namespace IXVERIO
         /// </summary>
         private void ViewTypesList()
         {
-            ViewNamesSettingDelg delg = delegate(CheckBox chk, string name, string hed)
+            ViewNamesSettingDelg addSoType = delegate(CheckBox chk, string name, string hed)
             {
                 if (chk.Checked)
                 {
@@ -272,7 +272,7 @@ namespace IXVERIO
                     this._soViewHeder.Add(hed);
                 }
             };
-            ViewNamesSettingDelg delg2 = delegate(CheckBox chk, string name, string hed)
+            ViewNamesSettingDelg addShType = delegate(CheckBox chk, string name, string hed)
             {
                 if (chk.Checked)
                 {
@@ -282,24 +282,24 @@ namespace IXVERIO
             };
             this._soViewTypes.Clear();
             this._soViewHeder.Clear();
-            delg(this.chkLeq, "OpLeq", "Leq");
-            delg(this.chkLmin, "OpLMin", "Lmin");
-            delg(this.chkLmax, "OpLMax", "Lmax");
-            delg(this.chkL05, "OpL05", "L05");
-            delg(this.chkL10, "OpL10", "L10");
-            delg(this.chkL50, "OpL50", "L50");
-            delg(this.chkL90, "OpL90", "L90");
-            delg(this.chkL95, "OpL95", "L95");
+            addSoType(this.chkLeq, "OpLeq", "Leq");
+            addSoType(this.chkLmin, "OpLMin", "Lmin");
+            addSoType(this.chkLmax, "OpLMax", "Lmax");
+            addSoType(this.chkL05, "OpL05", "L05");
+            addSoType(this.chkL10, "OpL10", "L10");
+            addSoType(this.chkL50, "OpL50", "L50");
+            addSoType(this.chkL90, "OpL90", "L90");
+            addSoType(this.chkL95, "OpL95", "L95");
             this._shViewTypes.Clear();
             this._shViewHeder.Clear();
-            delg2(this.chkZLveq, "OpLeq", "Lveq");
-            delg2(this.chkZLvmin, "OpLMin", "Lvmin");
-            delg2(this.chkZLvmax, "OpLMax", "Lvmax");
-            delg2(this.chkZLv5, "OpL05", "Lv5");
-            delg2(this.chkZLv10, "OpL10", "Lv10");
-            delg2(this.chkZLv50, "OpL50", "Lv50");
-            delg2(this.chkZLv90, "OpL90", "Lv90");
-            delg2(this.chkZLv95, "OpL95", "Lv95");
+            addShType(this.chkZLveq, "OpLeq", "Lveq");
+            addShType(this.chkZLvmin, "OpLMin", "Lvmin");
+            addShType(this.chkZLvmax, "OpLMax", "Lvmax");
+            addShType(this.chkZLv5, "OpL05", "Lv5");
+            addShType(this.chkZLv10, "OpL10", "Lv10");
+            addShType(this.chkZLv50, "OpL50", "Lv50");
+            addShType(this.chkZLv90, "OpL90", "Lv90");
+            addShType(this.chkZLv95, "OpL95", "Lv95");
         }
 
         /// <summary>
@@ -317,11 +317,11 @@ namespace IXVERIO
                 this.dsEBH2LNV.TDATALIST.ReadXml(path);
                 foreach (EBH2LNVDataSet.TDATALISTRow row in this.dsEBH2LNV.TDATALIST.Rows)
                 {
-                    string s = row.FileName.Remove(6);
-                    string[] files = Directory.GetFiles(this._basePath, "*" + s + "*.xml");
+                    string dayStamp = row.FileName.Remove(6);
+                    string[] files = Directory.GetFiles(this._basePath, "*" + dayStamp + "*.xml");
                     if (files.Length > 0)
                     {
-                        DateTime day = DateTime.ParseExact(s, "yyMMdd", null);
+                        DateTime day = DateTime.ParseExact(dayStamp, "yyMMdd", null);
                         if (this._dataListDays.IndexOf(day) == -1)
                         {
                             this._dataListDays.Add(day);
