@@ -111,22 +111,22 @@ namespace IXVERIO
             this._rangeTop = 100M;
             // Packed date layout for bytes 22–23. Each section is as wide as its maximum needs (5
             // bits for the day, 4 for the month, 7 for the year), chained upward from bit 0.
-            this._dateSection1 = BitVector32.CreateSection(0x1f);
-            this._dateSection2 = BitVector32.CreateSection(0xc, this._dateSection1);
-            this._dateSection3 = BitVector32.CreateSection(0x63, this._dateSection2);
+            this._dateSection1 = BitVector32.CreateSection(31);
+            this._dateSection2 = BitVector32.CreateSection(12, this._dateSection1);
+            this._dateSection3 = BitVector32.CreateSection(99, this._dateSection2);
             // Packed time layout for bytes 24–27. It holds 11 and then 4 bits that are never read,
             // then 6 bits of seconds, 6 of minutes and 5 of hours, filling all 32 bits.
-            this._timeSection1 = BitVector32.CreateSection(0x7ff);
+            this._timeSection1 = BitVector32.CreateSection(2047);
             this._timeSection2 = BitVector32.CreateSection(9, this._timeSection1);
-            this._timeSection3 = BitVector32.CreateSection(0x3b, this._timeSection2);
-            this._timeSection4 = BitVector32.CreateSection(0x3b, this._timeSection3);
-            this._timeSection5 = BitVector32.CreateSection(0x17, this._timeSection4);
+            this._timeSection3 = BitVector32.CreateSection(59, this._timeSection2);
+            this._timeSection4 = BitVector32.CreateSection(59, this._timeSection3);
+            this._timeSection5 = BitVector32.CreateSection(23, this._timeSection4);
             // Dotted pen for the graph grid.
             this._basePen = new Pen(Color.Black, 1.0f);
             this._basePen.DashStyle = DashStyle.Dot;
-            this._ySouon = new int[0x90];
-            this._yShindou = new int[0x90];
-            this._xPoints = new int[0x90];
+            this._ySouon = new int[144];
+            this._yShindou = new int[144];
+            this._xPoints = new int[144];
             this.EndTimesArrSetting();
             this.BaseTimesSetting();
             this.XPointArrSetting();
@@ -147,14 +147,14 @@ namespace IXVERIO
         /// </summary>
         private void EndTimesArrSetting()
         {
-            this._endTimesStr = new string[0x18];
+            this._endTimesStr = new string[24];
             DateTime time = DateTime.Today;
-            for (int i = 0; i < 0x17; i++)
+            for (int i = 0; i < 23; i++)
             {
                 time = time.AddHours(1.0);
                 this._endTimesStr[i] = time.ToString("HH:mm");
             }
-            this._endTimesStr[0x17] = "24:00";
+            this._endTimesStr[23] = "24:00";
         }
 
         /// <summary>
@@ -162,9 +162,9 @@ namespace IXVERIO
         /// </summary>
         private void BaseTimesSetting()
         {
-            this._baseTimes = new DateTime[0x18];
+            this._baseTimes = new DateTime[24];
             DateTime time = DateTime.Today;
-            for (int i = 0; i < 0x18; i++)
+            for (int i = 0; i < 24; i++)
             {
                 this._baseTimes[i] = time;
                 time = time.AddHours(1.0);
@@ -176,7 +176,7 @@ namespace IXVERIO
         /// </summary>
         private void XPointArrSetting()
         {
-            for (int i = 0; i < 0x18; i++)
+            for (int i = 0; i < 24; i++)
             {
                 this._xPoints[i] = 30 * i;
             }
@@ -187,7 +187,7 @@ namespace IXVERIO
         /// </summary>
         private void YPointArrSetting()
         {
-            for (int i = 0; i < 0x18; i++)
+            for (int i = 0; i < 24; i++)
             {
                 this._ySouon[i] = this._yShindou[i] = -1;
             }
@@ -623,24 +623,24 @@ namespace IXVERIO
             {
                 using (FileStream stream = new FileStream(file, FileMode.Open, FileAccess.Read))
                 {
-                    byte[] buffer = new byte[0x22];
+                    byte[] buffer = new byte[34];
                     int remaining = (int)stream.Length;
                     byte checksum = 0;
                     while (remaining > 0)
                     {
                         // Records are fixed 34-byte blocks. A read shorter than a full block is
                         // not parsed, and the checksum is reset only after a full block.
-                        int readCount = stream.Read(buffer, 0, 0x22);
-                        if (readCount == 0x22)
+                        int readCount = stream.Read(buffer, 0, 34);
+                        if (readCount == 34)
                         {
                             // The checksum is the XOR of bytes 0–30 and must equal byte 31; a
                             // record that fails it is dropped silently. Byte 1 selects the record
                             // kind, matching HEADER_ID or DATA_ID.
-                            for (int i = 0; i < 0x1f; i++)
+                            for (int i = 0; i < 31; i++)
                             {
                                 checksum = (byte)(checksum ^ buffer[i]);
                             }
-                            if (checksum == buffer[0x1f])
+                            if (checksum == buffer[31])
                             {
                                 if (HEADER_ID == buffer[1])
                                 {
@@ -653,7 +653,7 @@ namespace IXVERIO
                             }
                             checksum = 0;
                         }
-                        Array.Clear(buffer, 0, 0x22);
+                        Array.Clear(buffer, 0, 34);
                         remaining -= readCount;
                     }
                 }
@@ -682,13 +682,13 @@ namespace IXVERIO
             // The date word is bytes 22–23, little-endian. The day sits in bits 0–4, the month in
             // bits 5–8 and the two-digit year in bits 9–15, as laid out by the _dateSection
             // fields. For example, month 6 and day 1 put 0xC1 in byte 22.
-            BitVector32 dateVector = new BitVector32(buf[0x16] + (buf[0x17] * 0x100));
+            BitVector32 dateVector = new BitVector32(buf[22] + (buf[23] * 256));
             string dateStr = "20" + dateVector[this._dateSection3].ToString("00") + "/" + dateVector[this._dateSection2].ToString() + "/" + dateVector[this._dateSection1].ToString();
             // The time word is bytes 24–27, little-endian, rebuilt as a hex string.
             // Convert.ToInt32 with base 16 accepts the "0x" prefix. A set top bit gives a negative
             // int, which BitVector32 still splits by bits.
-            string timeHex = "0x" + buf[0x1b].ToString("X2") + buf[0x1a].ToString("X2") + buf[0x19].ToString("X2") + buf[0x18].ToString("X2");
-            BitVector32 timeVector = new BitVector32(Convert.ToInt32(timeHex, 0x10));
+            string timeHex = "0x" + buf[27].ToString("X2") + buf[26].ToString("X2") + buf[25].ToString("X2") + buf[24].ToString("X2");
+            BitVector32 timeVector = new BitVector32(Convert.ToInt32(timeHex, 16));
             // Only the hour (bits 27–31), minute (bits 21–26) and second (bits 15–20) are read;
             // the low 15 bits are skipped. For example, 10:30:00 is 0x53C00000, stored as 00 00 C0
             // 53.
@@ -713,7 +713,7 @@ namespace IXVERIO
                     string statusA = null;
                     string statusB = null;
                     byte status = dataBlock[i].Status;
-                    if ((kizaiID >= 10) && (kizaiID <= 0x13))
+                    if ((kizaiID >= 10) && (kizaiID <= 19))
                     {
                         // Sound status values of 4 and up give StatusB "1" (shown as Slow), with
                         // the mode in status - 4. Mode 1 becomes "01", mode 2 becomes "10", and
@@ -741,7 +741,7 @@ namespace IXVERIO
                             statusA = "00";
                         }
                     }
-                    else if ((kizaiID >= 20) && (kizaiID <= 0x1d))
+                    else if ((kizaiID >= 20) && (kizaiID <= 29))
                     {
                         // Vibration status values above 11 give StatusB "11", with the mode in
                         // status - 12. Only mode 1 gives "01"; every other mode gives "00".
@@ -788,12 +788,12 @@ namespace IXVERIO
                 dataBlock[i] = new KeisokuData();
                 dataBlock[i].KizaiID = buf[(i * 4) + 2];
                 dataBlock[i].Status = buf[(i * 4) + 3];
-                dataBlock[i].Data = buf[(i * 4) + 4] + (buf[(i * 4) + 5] * 0x100);
+                dataBlock[i].Data = buf[(i * 4) + 4] + (buf[(i * 4) + 5] * 256);
             }
-            BitVector32 dateVector = new BitVector32(buf[0x16] + (buf[0x17] * 0x100));
+            BitVector32 dateVector = new BitVector32(buf[22] + (buf[23] * 256));
             string dateStr = "20" + dateVector[this._dateSection3].ToString("00") + "/" + dateVector[this._dateSection2].ToString() + "/" + dateVector[this._dateSection1].ToString();
-            string timeHex = "0x" + buf[0x1b].ToString("X2") + buf[0x1a].ToString("X2") + buf[0x19].ToString("X2") + buf[0x18].ToString("X2");
-            BitVector32 timeVector = new BitVector32(Convert.ToInt32(timeHex, 0x10));
+            string timeHex = "0x" + buf[27].ToString("X2") + buf[26].ToString("X2") + buf[25].ToString("X2") + buf[24].ToString("X2");
+            BitVector32 timeVector = new BitVector32(Convert.ToInt32(timeHex, 16));
             string timeStr = timeVector[this._timeSection5].ToString() + ":" + timeVector[this._timeSection4].ToString() + ":" + timeVector[this._timeSection3].ToString();
             DateTime dtTime = DateTime.ParseExact(dateStr + " " + timeStr, "yyyy/M/d H:m:s", null);
             this.DataDataSetSave(dataBlock, dtTime);
@@ -825,7 +825,7 @@ namespace IXVERIO
                     {
                         over = 0;
                     }
-                    if ((kizaiID >= 10) && (kizaiID <= 0x13))
+                    if ((kizaiID >= 10) && (kizaiID <= 19))
                     {
                         EBH2LNVDataSet.TSOUONRow souonRow = this.dsEBH2LNV.TSOUON.NewTSOUONRow();
                         // A data row is tied to the header last read for the same block slot. It
@@ -838,7 +838,7 @@ namespace IXVERIO
                         souonRow.SouonTime = sampleTime;
                         this.dsEBH2LNV.TSOUON.Rows.Add(souonRow);
                     }
-                    else if ((kizaiID >= 20) && (kizaiID <= 0x1d))
+                    else if ((kizaiID >= 20) && (kizaiID <= 29))
                     {
                         EBH2LNVDataSet.TSHINDOURow shindouRow = this.dsEBH2LNV.TSHINDOU.NewTSHINDOURow();
                         shindouRow.HeaderID = this._headerIds[i];
@@ -995,7 +995,7 @@ namespace IXVERIO
             {
                 // The bitmap is 721 × 161 so the 720 × 160 frame from GraphBaseLine, whose right
                 // and bottom edges fall on 720 and 160, stays inside it.
-                using (Bitmap image = new Bitmap(721, 0xa1))
+                using (Bitmap image = new Bitmap(721, 161))
                 {
                     using (Graphics g = Graphics.FromImage(image))
                     {
@@ -1032,7 +1032,7 @@ namespace IXVERIO
         {
             using (MemoryStream stream = new MemoryStream())
             {
-                using (Bitmap image = new Bitmap(721, 0xa1))
+                using (Bitmap image = new Bitmap(721, 161))
                 {
                     using (Graphics g = Graphics.FromImage(image))
                     {
@@ -1086,7 +1086,7 @@ namespace IXVERIO
             // cmbTimeEd lists only end times after the start, so its index is offset by the start
             // index. Start 08:00 (index 8) with end index 8 gives iEnd 17, which is "17:00".
             int iEnd = (this.cmbTimeEd.SelectedIndex + iStart) + 1;
-            int nextX = iStart * 0x1e;
+            int nextX = iStart * 30;
             // One slot per hour, so the loop stops at the end hour.
             for (int i = 0; i < iEnd; i++)
             {
@@ -1148,7 +1148,7 @@ namespace IXVERIO
             int i = 0;
             foreach (EBH2LNVDataSet.TSOUON_OPRow row in this.dsEBH2LNV.TSOUON_OP.Rows)
             {
-                for (; i < 0x18; i++)
+                for (; i < 24; i++)
                 {
                     if (this._baseTimes[i].Hour == row.StartTime.Hour && this._baseTimes[i].Minute == row.StartTime.Minute)
                     {
@@ -1439,7 +1439,7 @@ namespace IXVERIO
             // start hour. Start index 0 gives the full list, which lines up with the offset used in
             // GraphLine.
             this.cmbTimeSt.SelectedIndex = 0;
-            this.cmbTimeEd.SelectedIndex = 0x17;
+            this.cmbTimeEd.SelectedIndex = 23;
             this.cmbSoGraphView.SelectedIndex = 3;
             this.cmbShGraphView.SelectedIndex = 4;
             // Index 2 is the 20–100 dB range, matching the constructor's default _rangeTop of 100.
@@ -1508,7 +1508,7 @@ namespace IXVERIO
                     {
                         DateControl = this.dateTimePicker1,
                         DataListDays = this._dataListDays.ToArray(),
-                        Location = new Point(base.Location.X + 100, base.Location.Y + 0x91)
+                        Location = new Point(base.Location.X + 100, base.Location.Y + 145)
                     }.Show();
         }
 
@@ -1527,7 +1527,7 @@ namespace IXVERIO
                 {
                     DateControl = this.dateTimePicker2,
                     DataListDays = this._dataListDays.ToArray(),
-                    Location = new Point(base.Location.X + 200, base.Location.Y + 0x91)
+                    Location = new Point(base.Location.X + 200, base.Location.Y + 145)
                 }.Show();
         }
 
