@@ -128,41 +128,41 @@ namespace IXVERIO
         protected override Boolean ProcessDialogKey(Keys keyData)
         {
             btnChange.Focus();
-            int num = labCurrLine.Location.X;
-            int num2 = -1;
-            bool flag = true;
+            int xPos = labCurrLine.Location.X;
+            int nextXPos = -1;
+            bool retFlag = true;
             switch (keyData)
             {
                 case Keys.Left:
                     if (this._typeId != 2)
-                        num2 = num - 1;
+                        nextXPos = xPos - 1;
                     else
-                        num2 = num - 2;
+                        nextXPos = xPos - 2;
                     break;
                 
                 case Keys.Right:
                     if (this._typeId != 2)
                     {
-                        num2 = num + 1;
+                        nextXPos = xPos + 1;
                     }
                     else
                     {
-                        num2 = num + 2;
+                        nextXPos = xPos + 2;
                     }
                     break;
 
                 default:
-                    flag = base.ProcessDialogKey(keyData);
+                    retFlag = base.ProcessDialogKey(keyData);
                 break;
             }
             // Keeps the cursor inside the 600 drawable columns. A step that would leave them is
             // ignored.
-            if ((num2 >= 0) && (num2 < 600))
+            if ((nextXPos >= 0) && (nextXPos < 600))
             {
-                this.labCurrLine.Location = new Point(num2, 0);
+                this.labCurrLine.Location = new Point(nextXPos, 0);
                 this.MouseOverView();
             }
-            return flag;
+            return retFlag;
         }
 
         public MomentSoForm()
