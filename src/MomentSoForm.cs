@@ -327,16 +327,16 @@ namespace IXVERIO
         {
             if (dsEBH2LNV.TSOUON.Rows.Count > 0)
             {
-                int num = labCurrLine.Location.X;
+                int xPos = labCurrLine.Location.X;
                 int index;
                 // In the 5-minute view each column is 2 pixels wide, so x = 301 is column 150.
                 if (_typeId == 2)
                 {
-                    index = num / 2;
+                    index = xPos / 2;
                 }
                 else
                 {
-                    index = num;
+                    index = xPos;
                 }
                 if (index < _yPoints.Length)
                 {
@@ -1137,15 +1137,15 @@ namespace IXVERIO
         /// </summary>
         private void GraphCurrLine(Graphics g)
         {
-            int num = labCurrLine.Location.X;
+            int xPos = labCurrLine.Location.X;
             int index;
             if (_typeId == 2)
             {
-                index = num / 2;
+                index = xPos / 2;
             }
             else
             {
-                index = num;
+                index = xPos;
 
             }
             if (index < _yPoints.Length)
@@ -1156,8 +1156,8 @@ namespace IXVERIO
                 // Skipped when the column is empty, or when its top is above the visible slice.
                 if (max > -1)
                 {
-                    g.DrawLine(Pens.LightBlue, num, 0, num, max - 2);
-                    g.DrawLine(Pens.LightBlue, num, min + 2, num, 0xf1);
+                    g.DrawLine(Pens.LightBlue, xPos, 0, xPos, max - 2);
+                    g.DrawLine(Pens.LightBlue, xPos, min + 2, xPos, 0xf1);
                 }
             }
         }
