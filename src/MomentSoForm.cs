@@ -240,11 +240,11 @@ namespace IXVERIO
                 String[] files = System.IO.Directory.GetFiles(_logPath, tmpDay + "*.eld");
                 if (files.Length > 0)
                 {
-                    DateTime num = System.DateTime.ParseExact(tmpDay, "yyMMdd", null);
+                    DateTime day = System.DateTime.ParseExact(tmpDay, "yyMMdd", null);
                     // Several entries can share one day, so duplicates are skipped.
-                    if (_dataListDays.IndexOf(num) == -1)
+                    if (_dataListDays.IndexOf(day) == -1)
                     {
-                        _dataListDays.Add(num);
+                        _dataListDays.Add(day);
                     }
                 }
             }
@@ -1221,12 +1221,12 @@ namespace IXVERIO
             cmbLevelRange.SelectedIndex = 2;
             dataGridView1.DataSource = dsEBH2LNV.TSOUON.DefaultView;
             labDays.Text = dateTimePicker1.Value.ToString("D");
-            int num;
+            int index;
             if (ConfigClass.DefLocation != "none")
             {
-                num = cmbLocations.FindStringExact(ConfigClass.DefLocation);
+                index = cmbLocations.FindStringExact(ConfigClass.DefLocation);
                 // If the saved site is gone, FindStringExact returns -1 and nothing is loaded.
-                cmbLocations.SelectedIndex = num;
+                cmbLocations.SelectedIndex = index;
             }
             else
             {
