@@ -1170,7 +1170,7 @@ namespace IXVERIO
             // Shift_JIS is used so the Japanese header line stays readable in Japanese
             // spreadsheets.
             Encoding enc = Encoding.GetEncoding("Shift_JIS");
-            StreamWriter sr = new StreamWriter(savePath, false, enc);
+            StreamWriter sw = new StreamWriter(savePath, false, enc);
 
             DateTime stTime = _yPoints[0].StTime;
             DateTime edTime;
@@ -1183,21 +1183,21 @@ namespace IXVERIO
                 edTime = _yPoints[299].StTime;
             }
 
-            sr.WriteLine("測定時間,測定値,オーバー,アンダー");
+            sw.WriteLine("測定時間,測定値,オーバー,アンダー");
             foreach (DataSet.EBH2LNVDataSet.TSOUONRow drSouon in dsEBH2LNV.TSOUON.Rows)
             {
                 if ((drSouon.SouonTime >= stTime) && (drSouon.SouonTime <= edTime))
                 {
-                    sr.Write(drSouon.SouonTime.ToString("F"));
-                    sr.Write(",");
-                    sr.Write(drSouon.SouonData.ToString("#0.0"));
-                    sr.Write(",");
-                    sr.Write(drSouon.OverFlag.ToString());
-                    sr.Write(",");
-                    sr.WriteLine(drSouon.UnderFlag.ToString());
+                    sw.Write(drSouon.SouonTime.ToString("F"));
+                    sw.Write(",");
+                    sw.Write(drSouon.SouonData.ToString("#0.0"));
+                    sw.Write(",");
+                    sw.Write(drSouon.OverFlag.ToString());
+                    sw.Write(",");
+                    sw.WriteLine(drSouon.UnderFlag.ToString());
                 }
             }
-            sr.Close();
+            sw.Close();
         }
 
         private void MomentSoForm_Load(object sender, EventArgs e)
@@ -1392,13 +1392,13 @@ namespace IXVERIO
                     RepDataSet();
                     using (System.IO.MemoryStream ms = new System.IO.MemoryStream())
                     {
-                        using (Bitmap bmp2 = new Bitmap(601, 241))
+                        using (Bitmap bmp = new Bitmap(601, 241))
                         {
-                            using (Graphics g = Graphics.FromImage(bmp2))
+                            using (Graphics g = Graphics.FromImage(bmp))
                             {
                                 g.DrawImage(_graphBmp, 0, 0, _graphRect, GraphicsUnit.Pixel);
                                 GraphCurrLine(g);
-                                bmp2.Save(ms, System.Drawing.Imaging.ImageFormat.Bmp);
+                                bmp.Save(ms, System.Drawing.Imaging.ImageFormat.Bmp);
                                 Byte[] tmpBin = ms.ToArray();
                                 DataSet.EBH2LNVDataSet.GraphImgRow dr = dsPrint.GraphImg.NewGraphImgRow();
                                 dr.Graph = tmpBin;
