@@ -195,7 +195,7 @@ namespace IXVERIO
             _basePen = new Pen(Color.Black, 1);
             _basePen.DashStyle = System.Drawing.Drawing2D.DashStyle.Dot;
             // The regulation line uses the same dB-to-pixel mapping as the readings.
-            _kisei = DataToPoint((Decimal)ConfigClass.SoKisei);
+            _kisei = DataToPoint(ConfigClass.SoKisei);
             _yPoints = new YPoints[600];
             YPointsArrSetting();
 
@@ -695,7 +695,7 @@ namespace IXVERIO
                         DataSet.EBH2LNVDataSet.TSOUONRow drSouon = dsEBH2LNV.TSOUON.NewTSOUONRow();
                         drSouon.HeaderID = _headerIds[i];
                         // Converts tenths of a dB to dB. For example, 654 becomes 65.4.
-                        drSouon.SouonData = ((Decimal)dataBlock[i].Data / 10.0m);
+                        drSouon.SouonData = dataBlock[i].Data / 10.0m;
                         drSouon.OverFlag = overFlag;
                         drSouon.UnderFlag = underFlag;
                         drSouon.SouonTime = hData;
@@ -1678,7 +1678,7 @@ namespace IXVERIO
                     dlg.ShowDialog();
                     // The limit may have changed in the dialog, so its pixel row is recomputed
                     // before redrawing.
-                    _kisei = DataToPoint((Decimal)ConfigClass.SoKisei);
+                    _kisei = DataToPoint(ConfigClass.SoKisei);
                     GraphDraw();
                 }
             }
