@@ -121,7 +121,7 @@ namespace IXVERIO
 
             // DataToPoint does not depend on _yBase, so the regulation line can be computed before
             // the range is set.
-            _kisei = this.DataToPoint((decimal)ConfigClass.ShKisei);
+            _kisei = this.DataToPoint(ConfigClass.ShKisei);
             // There is one entry per pixel column. In 5-minute mode only the first 300 are filled,
             // and each is drawn 2 pixels wide.
             _yPoints = new YPoints[600];
@@ -547,7 +547,7 @@ namespace IXVERIO
             // Bytes 22 and 23 hold the date as a little-endian 16-bit word: day in bits 0 to 4,
             // month in bits 5 to 8, and a two-digit year in bits 9 to 15 that is prefixed with
             // "20".
-            BitVector32 dayBit = new BitVector32((int)(buf[22] + buf[23] * 256));
+            BitVector32 dayBit = new BitVector32(buf[22] + buf[23] * 256);
             string stringDay = "20" + dayBit[_dateSection3].ToString("00") + "/"
                                     + dayBit[_dateSection2].ToString() + "/"
                                     + dayBit[_dateSection1].ToString();
@@ -697,7 +697,7 @@ namespace IXVERIO
             }
 
             //日付の取得
-            BitVector32 dayBit = new BitVector32((int)(buf[22] + buf[23] * 256));
+            BitVector32 dayBit = new BitVector32(buf[22] + buf[23] * 256);
             string stringDay = "20" + dayBit[_dateSection3].ToString("00") + "/"
                                     + dayBit[_dateSection2].ToString() + "/"
                                     + dayBit[_dateSection1].ToString();
@@ -1779,7 +1779,7 @@ namespace IXVERIO
                     kiseiForm.ShowDialog();
                     // The regulation value may have changed in the dialog, so its pixel row is
                     // recomputed and the graph redrawn.
-                    _kisei = this.DataToPoint((decimal)ConfigClass.ShKisei);
+                    _kisei = this.DataToPoint(ConfigClass.ShKisei);
                     this.GraphDraw();
                 }
             }
