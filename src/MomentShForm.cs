@@ -1304,7 +1304,7 @@ namespace IXVERIO
             this.Text = "騒音振動日報 for SDカード　[振動データ表示]　" + AssistClass.GetVersionStr();
 
             // DoEvents lets the form paint before the site list is filled and data loaded.
-            System.Windows.Forms.Application.DoEvents();
+            Application.DoEvents();
 
             cmbLocations.Items.AddRange(AssistClass.GetGenbaList());
             cmbLevelRange.SelectedIndex = 2;

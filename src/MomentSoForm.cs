@@ -175,7 +175,7 @@ namespace IXVERIO
             _dataListDays = new List<DateTime>();
             _typeId = 0;
             _lineLock = true;
-            _targetTime = System.DateTime.Now;
+            _targetTime = DateTime.Now;
 
             // Packed 16-bit date: day in 5 bits, month in 4 bits and a two-digit year in 7 bits.
             _dateSection1 = BitVector32.CreateSection(31);
@@ -223,7 +223,7 @@ namespace IXVERIO
         /// </summary>
         private void DataListGet()
         {
-            String path = System.IO.Path.Combine(_basePath, "DataList.xml");
+            String path = Path.Combine(_basePath, "DataList.xml");
             _dataListDays.Clear();
             if (!File.Exists(path))
                 return;
@@ -237,10 +237,10 @@ namespace IXVERIO
 
                 // A day is listed only if at least one .eld file for it is still in the Log
                 // folder.
-                String[] files = System.IO.Directory.GetFiles(_logPath, tmpDay + "*.eld");
+                String[] files = Directory.GetFiles(_logPath, tmpDay + "*.eld");
                 if (files.Length > 0)
                 {
-                    DateTime day = System.DateTime.ParseExact(tmpDay, "yyMMdd", null);
+                    DateTime day = DateTime.ParseExact(tmpDay, "yyMMdd", null);
                     // Several entries can share one day, so duplicates are skipped.
                     if (_dataListDays.IndexOf(day) == -1)
                     {
@@ -413,13 +413,13 @@ namespace IXVERIO
                 {
                     // Log files are named with a yyMMdd prefix. Any suffix is accepted.
                     _fileName = dateTimePicker1.Value.ToString("yyMMdd");
-                    System.String[] files = Directory.GetFiles(_logPath, _fileName + "*.eld");
+                    String[] files = Directory.GetFiles(_logPath, _fileName + "*.eld");
                     if (files.Length > 0)
                     {
                         // Name order is read order, and it decides which header each data record
                         // is tied to.
                         Array.Sort(files);
-                        foreach (System.String file in files)
+                        foreach (String file in files)
                         {
                             BinaryRead(file);
                         }
@@ -533,7 +533,7 @@ namespace IXVERIO
             String timeStr = encodeKikan3[_timeSection5].ToString() + ":" + encodeKikan3[_timeSection4].ToString() + ":" + encodeKikan3[_timeSection3].ToString();
 
             // Single-digit month, day, hour, minute and second fields are accepted.
-            DateTime hData = System.DateTime.ParseExact(ymdStr + " " + timeStr, "yyyy/M/d H:m:s", null);
+            DateTime hData = DateTime.ParseExact(ymdStr + " " + timeStr, "yyyy/M/d H:m:s", null);
             HeaderDataSetSave(dataBlock, hData);
         }
 
@@ -651,7 +651,7 @@ namespace IXVERIO
             BitVector32 encodeKikan3 = new BitVector32(Convert.ToInt32(encodeKikan2, 16));
             String timeStr = encodeKikan3[_timeSection5].ToString() + ":" + encodeKikan3[_timeSection4].ToString() + ":" + encodeKikan3[_timeSection3].ToString();
 
-            DateTime hData = System.DateTime.ParseExact(ymdStr + " " + timeStr, "yyyy/M/d H:m:s", null);
+            DateTime hData = DateTime.ParseExact(ymdStr + " " + timeStr, "yyyy/M/d H:m:s", null);
             hData.AddMilliseconds(double.Parse(encodeKikan3[_timeSection2].ToString() + "00.0"));
 
             DataDataSetSave(dataBlock, hData);
@@ -1390,7 +1390,7 @@ namespace IXVERIO
                     dlg.Show();
                     dlg.Message = "印刷準備中...";
                     RepDataSet();
-                    using (System.IO.MemoryStream ms = new System.IO.MemoryStream())
+                    using (MemoryStream ms = new MemoryStream())
                     {
                         using (Bitmap bmp = new Bitmap(601, 241))
                         {
