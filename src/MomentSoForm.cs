@@ -9,8 +9,6 @@ using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
 using IXVERIO.SubClass;
 
-using Convert = System.Convert;
-
 namespace IXVERIO
 {
     public partial class MomentSoForm : Form
