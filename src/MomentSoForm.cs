@@ -1155,7 +1155,7 @@ namespace IXVERIO
                 if (max > -1)
                 {
                     g.DrawLine(Pens.LightBlue, xPos, 0, xPos, max - 2);
-                    g.DrawLine(Pens.LightBlue, xPos, min + 2, xPos, 0xf1);
+                    g.DrawLine(Pens.LightBlue, xPos, min + 2, xPos, 241);
                 }
             }
         }
